@@ -653,9 +653,6 @@ namespace Obvotra.RoadPay.ClientAssembly.AltAccountClient
             {
                 // 序号必须是正确的
                 row = this.dvList[i].Row;
-                // OrderNo on the bill rows is renumbered here over a view that now also holds the
-                // change-order subtotal rows.
-                row["OrderNo"] = i + 1;
                 strAltMainNo = row["AltMainNo"].ToString();
                 // Change-order subtotal rows from the first pass have no AltMainNo, so they fall
                 // out here together with bills that have a blank AltMainNo.
@@ -740,6 +737,7 @@ namespace Obvotra.RoadPay.ClientAssembly.AltAccountClient
             newBill.AltMainNo = altBill.AltMainNo;
             newBill.AltNo = altBill.AltNo;
             newBill.AltCode = altBill.AltCode;
+            newBill.ReasonID = altBill.ReasonID;
             newBill.Reason = altBill.Reason;
             newBill.ProcessCardNo = altBill.ProcessCardNo;
             newBill.EnginePrj = altBill.EnginePrj;

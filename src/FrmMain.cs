@@ -37,7 +37,9 @@ namespace Obvotra.RoadPay.Client
 
         private void Screen_Disposed(object sender, EventArgs e)
         {
-            this.Close();
+            // 主窗口自身关闭时界面随之释放,不必再关闭
+            if (!this.Disposing)
+                this.Close();
         }
     }
 }
