@@ -22,7 +22,7 @@ namespace AltAccountClient.Tests
                 Detail("1", "N2", "K1+100", "3"), Detail("1", "N2", "K1+200", "4"));
             Form main = null;
             FrmAltAccount screen = null;
-            List<string> dialogs = WithDialogs(null, f => f.Close(), () => screen = Open(false, out main));
+            List<string> dialogs = WithDialogs(f => f.Close(), () => screen = Open(false, out main));
 
             Assert.Empty(dialogs);
             Assert.Equal("业务变更", Find<ComboBox>(screen, "cobAltType").Text);
@@ -160,7 +160,7 @@ namespace AltAccountClient.Tests
             File.Delete(DataFile);
             Form main = null;
             FrmAltAccount screen = null;
-            List<string> dialogs = WithDialogs(null, f => f.Close(), () => screen = Open(false, out main));
+            List<string> dialogs = WithDialogs(f => f.Close(), () => screen = Open(false, out main));
 
             Assert.Equal(new string[] { "错误" }, dialogs.ToArray());
             Assert.Equal("", Column(screen, "dgList", "AltCode"));

@@ -93,16 +93,16 @@ namespace AltAccountClient.Tests
         }
 
         /// <summary>
-        /// 执行操作,期间每个打开的其他窗体(对话框、消息框)交给 handle 处理;返回这些窗体的标题
+        /// 执行操作,期间每个打开的主窗口以外的窗体(对话框、消息框)交给 handle 处理;返回这些窗体的标题
         /// </summary>
-        public static List<string> WithDialogs(Form main, Action<Form> handle, Action action)
+        public static List<string> WithDialogs(Action<Form> handle, Action action)
         {
             List<string> titles = new List<string>();
             EventHandler idle = delegate
             {
                 foreach (Form form in new List<Form>(FormsOpen()))
                 {
-                    if (form == main || titles.Contains(form.Text) || !form.Visible)
+                    if (form is FrmMain || titles.Contains(form.Text) || !form.Visible)
                         continue;
                     titles.Add(form.Text);
                     handle(form);
