@@ -819,6 +819,7 @@ namespace Obvotra.RoadPay.ClientAssembly.AltAccountClient
             frmW.Close();
             frmW = null;
             altReport.ShowReport();
+            altReport.Dispose();
         }
         #endregion
 

@@ -24,6 +24,7 @@ namespace AltAccountClient.Tests
             Form main;
             FrmAltAccount screen = Open(false, out main);
             List<string> reports = new List<string>();
+            List<FrmReportView> views = new List<FrmReportView>();
             Find<ComboBox>(screen, "cobReason").SelectedIndex = 2;
             foreach (int type in new int[] { 0, 1, 2 })
             {
@@ -33,6 +34,7 @@ namespace AltAccountClient.Tests
                     FrmReportView view = f as FrmReportView;
                     if (view == null)
                         return;
+                    views.Add(view);
                     DataGrid list = Find<DataGrid>(view, "T_AltAccountBill");
                     DataTable table = (DataTable)list.DataSource;
                     List<string> rows = new List<string>();
@@ -45,6 +47,7 @@ namespace AltAccountClient.Tests
                         + "|" + ((DataTable)Find<DataGrid>(view, "T_AltBill").DataSource).Rows.Count);
                     view.Close();
                 }, () => Click(Find<Control>(screen, "btnReport")));
+                Assert.True(views[type].IsDisposed);
             }
 
             Assert.Equal(new string[] {
