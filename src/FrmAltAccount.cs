@@ -573,8 +573,8 @@ namespace Obvotra.RoadPay.ClientAssembly.AltAccountClient
             this.dvList.RowFilter = "IsListCode = false";
 
             // This runs before the subtotal rows are added, so only data rows get a CodeOrderNo.
-            // They are numbered in ListCode order under whatever filter dvListCode already holds,
-            // including a reason filter left from an earlier load.
+            // They are numbered in ListCode order over every row, whatever reason is selected.
+            this.dvListCode.RowFilter = "IsList = false";
             for (i = 0; i < this.dvListCode.Count; i++)
                 dvListCode[i].Row["CodeOrderNo"] = i + 1;
 

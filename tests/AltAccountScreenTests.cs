@@ -93,6 +93,8 @@ namespace AltAccountClient.Tests
             Assert.False(cobReason.Enabled);
             // 原因过滤只用于业务变更
             Assert.Equal("FZ1|FZ1", Column(screen, "dgList", "AltCode"));
+            // 细目序号不受上次选择的原因影响
+            Assert.Equal("1|", Column(screen, "dgListCode", "CodeOrderNo"));
 
             cobAltType.SelectedIndex = 2;
             Assert.Equal("水毁损坏", screen.AltTypeName);
