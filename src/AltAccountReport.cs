@@ -54,6 +54,8 @@ namespace Obvotra.RoadPay.ClientAssembly.AltAccountClient
 		bool isDisposed = false ;
 		~AltAccountReport()
 		{
+			// 终结器线程不能关闭界面线程创建的窗体,只释放数据表
+			m_FrmReportView = null ;
 			Dispose();
 		}
 
@@ -117,6 +119,7 @@ namespace Obvotra.RoadPay.ClientAssembly.AltAccountClient
 		public void ShowReport(  DataGrid[]  grids )
 		{
 			InitDataSource( grids  );
+			ShowReport();
 		}
 
 		public void ShowReport(  )

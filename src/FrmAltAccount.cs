@@ -132,7 +132,7 @@ namespace Obvotra.RoadPay.ClientAssembly.AltAccountClient
             //明细
             DataConverter.GetInstance().BuildColumn2Table(typeof(AltAccountBill), T_AltAccountDetail);
 
-            clmAMT = T_AltAccountBill.Columns["AMT"];
+            clmAMT = T_AltAccountDetail.Columns["AMT"];
             clmAMT.Expression = "IsNull(IncreaseAMT,0) + IsNull(DecreaseAMT,0)";
 
             clmAMT = new DataColumn("OrderNo", typeof(int));

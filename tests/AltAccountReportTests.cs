@@ -54,6 +54,12 @@ namespace AltAccountClient.Tests
                 "变更设计台帐|标段:A1    计量期:200603|变更令号|BG2:L2,BG2:小计|2",
                 "废置设计台帐|标段:A1    计量期:200603|废置令号|FZ1:L1,FZ1:小计|2",
                 "水毁设计台帐|标段:A1    计量期:200603|水毁令号|SH1:L1,SH1:小计|2" }, reports.ToArray());
+
+            AltAccountReport report = new AltAccountReport(screen);
+            report.AltType = screen.AltType;
+            Assert.Equal(new string[] { "水毁设计台帐" }, WithDialogs(f => f.Close(), () => report.ShowReport(
+                new DataGrid[] { Find<DataGrid>(screen, "dgList"), Find<DataGrid>(screen, "dgListCode") })).ToArray());
+            report.Dispose();
             main.Close();
         }
 
