@@ -47,10 +47,10 @@ namespace Obvotra.RoadPay.ClientAssembly.AltAccountClient
             this.dgtbcOrderNo = new System.Windows.Forms.DataGridTextBoxColumn();
             this.dgtbcAltCode = new System.Windows.Forms.DataGridTextBoxColumn();
             this.dgtbcMonitPicket = new System.Windows.Forms.DataGridTextBoxColumn();
-            this.dgtbcEngInePrj = new System.Windows.Forms.DataGridTextBoxColumn();
+            this.dgtbcEnginePrj = new System.Windows.Forms.DataGridTextBoxColumn();
             this.dgtbcListCode = new System.Windows.Forms.DataGridTextBoxColumn();
             this.dgtbcListName = new System.Windows.Forms.DataGridTextBoxColumn();
-            this.dgtbcItemUnit_1 = new System.Windows.Forms.DataGridTextBoxColumn();
+            this.dgtbcItemUnit = new System.Windows.Forms.DataGridTextBoxColumn();
             this.dgtbcContractPrice = new System.Windows.Forms.DataGridTextBoxColumn();
             this.dgtbcNewPrice = new System.Windows.Forms.DataGridTextBoxColumn();
             this.dgtbcIncreaseQuantity = new System.Windows.Forms.DataGridTextBoxColumn();
@@ -68,11 +68,11 @@ namespace Obvotra.RoadPay.ClientAssembly.AltAccountClient
             this.dvListCode = new System.Data.DataView();
             this.dgtsAltListCode = new System.Windows.Forms.DataGridTableStyle();
             this.dgtbcCodeOrderNo = new System.Windows.Forms.DataGridTextBoxColumn();
-            this.dgtbsListCode_l = new System.Windows.Forms.DataGridTextBoxColumn();
+            this.dgtbcListCode_l = new System.Windows.Forms.DataGridTextBoxColumn();
             this.dgtbcListName_l = new System.Windows.Forms.DataGridTextBoxColumn();
             this.dgtbcMonitPicket_l = new System.Windows.Forms.DataGridTextBoxColumn();
             this.dgtbcEnginePrj_l = new System.Windows.Forms.DataGridTextBoxColumn();
-            this.dgtbcItemUnit = new System.Windows.Forms.DataGridTextBoxColumn();
+            this.dgtbcItemUnit_l = new System.Windows.Forms.DataGridTextBoxColumn();
             this.dgtbcContractPrice_l = new System.Windows.Forms.DataGridTextBoxColumn();
             this.dgtbcNewPrice_l = new System.Windows.Forms.DataGridTextBoxColumn();
             this.dgtbcIncreaseQuantity_l = new System.Windows.Forms.DataGridTextBoxColumn();
@@ -81,7 +81,7 @@ namespace Obvotra.RoadPay.ClientAssembly.AltAccountClient
             this.dgtbcDecreaseAMT_l = new System.Windows.Forms.DataGridTextBoxColumn();
             this.dgtbcReason_l = new System.Windows.Forms.DataGridTextBoxColumn();
             this.dgtbcAltCode_l = new System.Windows.Forms.DataGridTextBoxColumn();
-            this.dgtbcReasonName_1 = new System.Windows.Forms.DataGridTextBoxColumn();
+            this.dgtbcReasonName_l = new System.Windows.Forms.DataGridTextBoxColumn();
             this.tpDetail = new System.Windows.Forms.TabPage();
             this.dgDetail = new System.Windows.Forms.DataGrid();
             this.dvDetail = new System.Data.DataView();
@@ -277,10 +277,10 @@ namespace Obvotra.RoadPay.ClientAssembly.AltAccountClient
                                                                                                            this.dgtbcAltCode,
                                                                                                            this.dgtbcListCode,
                                                                                                            this.dgtbcListName,
-                                                                                                           this.dgtbcItemUnit_1,
+                                                                                                           this.dgtbcItemUnit,
                                                                                                            this.dgtbcContractPrice,
                                                                                                            this.dgtbcNewPrice,
-                                                                                                           this.dgtbcEngInePrj,
+                                                                                                           this.dgtbcEnginePrj,
                                                                                                            this.dgtbcMonitPicket,
                                                                                                            this.dgtbcIncreaseQuantity,
                                                                                                            this.dgtbcDecreaseQuantity,
@@ -323,14 +323,14 @@ namespace Obvotra.RoadPay.ClientAssembly.AltAccountClient
             this.dgtbcMonitPicket.NullText = "";
             this.dgtbcMonitPicket.Width = 120;
             // 
-            // dgtbcEngInePrj
+            // dgtbcEnginePrj
             // 
-            this.dgtbcEngInePrj.Format = "";
-            this.dgtbcEngInePrj.FormatInfo = null;
-            this.dgtbcEngInePrj.HeaderText = "位置";
-            this.dgtbcEngInePrj.MappingName = "EnginePrj";
-            this.dgtbcEngInePrj.NullText = "";
-            this.dgtbcEngInePrj.Width = 75;
+            this.dgtbcEnginePrj.Format = "";
+            this.dgtbcEnginePrj.FormatInfo = null;
+            this.dgtbcEnginePrj.HeaderText = "位置";
+            this.dgtbcEnginePrj.MappingName = "EnginePrj";
+            this.dgtbcEnginePrj.NullText = "";
+            this.dgtbcEnginePrj.Width = 75;
             // 
             // dgtbcListCode
             // 
@@ -350,14 +350,14 @@ namespace Obvotra.RoadPay.ClientAssembly.AltAccountClient
             this.dgtbcListName.NullText = "";
             this.dgtbcListName.Width = 120;
             // 
-            // dgtbcItemUnit_1
+            // dgtbcItemUnit
             // 
-            this.dgtbcItemUnit_1.Format = "";
-            this.dgtbcItemUnit_1.FormatInfo = null;
-            this.dgtbcItemUnit_1.HeaderText = "单位";
-            this.dgtbcItemUnit_1.MappingName = "ItemUnit";
-            this.dgtbcItemUnit_1.NullText = "";
-            this.dgtbcItemUnit_1.Width = 50;
+            this.dgtbcItemUnit.Format = "";
+            this.dgtbcItemUnit.FormatInfo = null;
+            this.dgtbcItemUnit.HeaderText = "单位";
+            this.dgtbcItemUnit.MappingName = "ItemUnit";
+            this.dgtbcItemUnit.NullText = "";
+            this.dgtbcItemUnit.Width = 50;
             // 
             // dgtbcContractPrice
             // 
@@ -507,11 +507,11 @@ namespace Obvotra.RoadPay.ClientAssembly.AltAccountClient
             this.dgtsAltListCode.DataGrid = this.dgListCode;
             this.dgtsAltListCode.GridColumnStyles.AddRange(new System.Windows.Forms.DataGridColumnStyle[] {
                                                                                                                this.dgtbcCodeOrderNo,
-                                                                                                               this.dgtbsListCode_l,
+                                                                                                               this.dgtbcListCode_l,
                                                                                                                this.dgtbcListName_l,
                                                                                                                this.dgtbcMonitPicket_l,
                                                                                                                this.dgtbcEnginePrj_l,
-                                                                                                               this.dgtbcItemUnit,
+                                                                                                               this.dgtbcItemUnit_l,
                                                                                                                this.dgtbcContractPrice_l,
                                                                                                                this.dgtbcNewPrice_l,
                                                                                                                this.dgtbcIncreaseQuantity_l,
@@ -520,7 +520,7 @@ namespace Obvotra.RoadPay.ClientAssembly.AltAccountClient
                                                                                                                this.dgtbcDecreaseAMT_l,
                                                                                                                this.dgtbcReason_l,
                                                                                                                this.dgtbcAltCode_l,
-                                                                                                               this.dgtbcReasonName_1});
+                                                                                                               this.dgtbcReasonName_l});
             this.dgtsAltListCode.HeaderForeColor = System.Drawing.SystemColors.ControlText;
             this.dgtsAltListCode.MappingName = "T_AltAccountBill";
             this.dgtsAltListCode.ReadOnly = true;
@@ -535,15 +535,15 @@ namespace Obvotra.RoadPay.ClientAssembly.AltAccountClient
             this.dgtbcCodeOrderNo.ReadOnly = true;
             this.dgtbcCodeOrderNo.Width = 75;
             // 
-            // dgtbsListCode_l
+            // dgtbcListCode_l
             // 
-            this.dgtbsListCode_l.Format = "";
-            this.dgtbsListCode_l.FormatInfo = null;
-            this.dgtbsListCode_l.HeaderText = "细目号";
-            this.dgtbsListCode_l.MappingName = "ListCode";
-            this.dgtbsListCode_l.NullText = "";
-            this.dgtbsListCode_l.ReadOnly = true;
-            this.dgtbsListCode_l.Width = 75;
+            this.dgtbcListCode_l.Format = "";
+            this.dgtbcListCode_l.FormatInfo = null;
+            this.dgtbcListCode_l.HeaderText = "细目号";
+            this.dgtbcListCode_l.MappingName = "ListCode";
+            this.dgtbcListCode_l.NullText = "";
+            this.dgtbcListCode_l.ReadOnly = true;
+            this.dgtbcListCode_l.Width = 75;
             // 
             // dgtbcListName_l
             // 
@@ -575,15 +575,15 @@ namespace Obvotra.RoadPay.ClientAssembly.AltAccountClient
             this.dgtbcEnginePrj_l.ReadOnly = true;
             this.dgtbcEnginePrj_l.Width = 75;
             // 
-            // dgtbcItemUnit
+            // dgtbcItemUnit_l
             // 
-            this.dgtbcItemUnit.Format = "";
-            this.dgtbcItemUnit.FormatInfo = null;
-            this.dgtbcItemUnit.HeaderText = "单位";
-            this.dgtbcItemUnit.MappingName = "ItemUnit";
-            this.dgtbcItemUnit.NullText = "";
-            this.dgtbcItemUnit.ReadOnly = true;
-            this.dgtbcItemUnit.Width = 75;
+            this.dgtbcItemUnit_l.Format = "";
+            this.dgtbcItemUnit_l.FormatInfo = null;
+            this.dgtbcItemUnit_l.HeaderText = "单位";
+            this.dgtbcItemUnit_l.MappingName = "ItemUnit";
+            this.dgtbcItemUnit_l.NullText = "";
+            this.dgtbcItemUnit_l.ReadOnly = true;
+            this.dgtbcItemUnit_l.Width = 75;
             // 
             // dgtbcContractPrice_l
             // 
@@ -671,14 +671,14 @@ namespace Obvotra.RoadPay.ClientAssembly.AltAccountClient
             this.dgtbcAltCode_l.ReadOnly = true;
             this.dgtbcAltCode_l.Width = 120;
             // 
-            // dgtbcReasonName_1
+            // dgtbcReasonName_l
             // 
-            this.dgtbcReasonName_1.Format = "";
-            this.dgtbcReasonName_1.FormatInfo = null;
-            this.dgtbcReasonName_1.HeaderText = "变更原因";
-            this.dgtbcReasonName_1.MappingName = "ReasonName";
-            this.dgtbcReasonName_1.NullText = "";
-            this.dgtbcReasonName_1.Width = 75;
+            this.dgtbcReasonName_l.Format = "";
+            this.dgtbcReasonName_l.FormatInfo = null;
+            this.dgtbcReasonName_l.HeaderText = "变更原因";
+            this.dgtbcReasonName_l.MappingName = "ReasonName";
+            this.dgtbcReasonName_l.NullText = "";
+            this.dgtbcReasonName_l.Width = 75;
             // 
             // tpDetail
             // 

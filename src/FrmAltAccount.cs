@@ -39,11 +39,11 @@ namespace Obvotra.RoadPay.ClientAssembly.AltAccountClient
         private System.Windows.Forms.DataGridTextBoxColumn dgtbcNewPrice;
         private System.Windows.Forms.DataGrid dgListCode;
         private System.Windows.Forms.DataGridTableStyle dgtsAltListCode;
-        private System.Windows.Forms.DataGridTextBoxColumn dgtbsListCode_l;
+        private System.Windows.Forms.DataGridTextBoxColumn dgtbcListCode_l;
         private System.Windows.Forms.DataGridTextBoxColumn dgtbcListName_l;
         private System.Windows.Forms.DataGridTextBoxColumn dgtbcMonitPicket_l;
         private System.Windows.Forms.DataGridTextBoxColumn dgtbcEnginePrj_l;
-        private System.Windows.Forms.DataGridTextBoxColumn dgtbcItemUnit;
+        private System.Windows.Forms.DataGridTextBoxColumn dgtbcItemUnit_l;
         private System.Windows.Forms.DataGridTextBoxColumn dgtbcContractPrice_l;
         private System.Windows.Forms.DataGridTextBoxColumn dgtbcNewPrice_l;
         private System.Windows.Forms.DataGridTextBoxColumn dgtbcIncreaseQuantity_l;
@@ -62,7 +62,7 @@ namespace Obvotra.RoadPay.ClientAssembly.AltAccountClient
         private System.Windows.Forms.TabPage tpDetail;
         private System.Windows.Forms.DataGrid dgDetail;
         private System.Data.DataView dvDetail;
-        private System.Windows.Forms.DataGridTextBoxColumn dgtbcEngInePrj;
+        private System.Windows.Forms.DataGridTextBoxColumn dgtbcEnginePrj;
         private System.Windows.Forms.DataGridTableStyle dgtsAltAccountDetail;
         private System.Windows.Forms.DataGridTextBoxColumn dgtbcOrderNo_D;
         private System.Windows.Forms.DataGridTextBoxColumn dgtbcAltCode_D;
@@ -79,7 +79,7 @@ namespace Obvotra.RoadPay.ClientAssembly.AltAccountClient
         private System.Windows.Forms.DataGridTextBoxColumn dgtbcReason_D;
         private System.Data.DataTable T_AltAccountDetail;
         private System.Windows.Forms.DataGridTextBoxColumn dgtbcReasonName;
-        private System.Windows.Forms.DataGridTextBoxColumn dgtbcReasonName_1;
+        private System.Windows.Forms.DataGridTextBoxColumn dgtbcReasonName_l;
         private System.Windows.Forms.DataGridTextBoxColumn dgtbcReasonName_D;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.ComboBox cobReason;
@@ -87,7 +87,7 @@ namespace Obvotra.RoadPay.ClientAssembly.AltAccountClient
         private System.Windows.Forms.DataGridTextBoxColumn dgtbcCompSessions;
         private System.Windows.Forms.DataGridTextBoxColumn dgtbcQuantity;
         private System.Windows.Forms.DataGridTextBoxColumn dgtbcAMT;
-        private System.Windows.Forms.DataGridTextBoxColumn dgtbcItemUnit_1;
+        private System.Windows.Forms.DataGridTextBoxColumn dgtbcItemUnit;
         private System.Windows.Forms.DataGridTextBoxColumn dgtbcIncreaseQuantity;
         private System.Windows.Forms.DataGridTextBoxColumn dgtbcDecreaseQuantity;
         private System.Windows.Forms.DataGridTextBoxColumn dgtbcIncreaseAMT;
