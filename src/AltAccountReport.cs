@@ -124,21 +124,21 @@ namespace Obvotra.RoadPay.ClientAssembly.AltAccountClient
 
 		public void ShowReport(  )
 		{
-			string m_ReportFile = null;
+			string reportFile = null;
 			// Only the three known types pick a template; any other value returns before a dialog
 			// opens, and the view is not created.
 			if(this.AltType == AlterationDefine.AltConst.csAltType)        //业务变更
 			{
-				m_ReportFile = csReportName;
+				reportFile = csReportName;
 			}
 			else if(this.AltType == AlterationDefine.AltConst.csAbandonType) //业务废置
 			{
-				m_ReportFile = "废置台帐.rep";
+				reportFile = "废置台帐.rep";
 
 			}
 			else if(this.AltType == AlterationDefine.AltConst.csWaterDestroyType) //水毁损坏
 			{
-				m_ReportFile = "水毁台帐.rep";
+				reportFile = "水毁台帐.rep";
 			}
 			else return;
 
@@ -150,7 +150,7 @@ namespace Obvotra.RoadPay.ClientAssembly.AltAccountClient
 			}
 			m_FrmReportView.InvokeParent = m_InvokeParent;
 			m_FrmReportView.ReportPath = csReportPath ;
-			m_FrmReportView.ReportFileName = m_ReportFile ;
+			m_FrmReportView.ReportFileName = reportFile ;
 			m_FrmReportView.InitReport();
 			// The template is loaded before the tables are bound, so the tables are attached to
 			// the newly selected report file.

@@ -616,7 +616,7 @@ namespace Obvotra.RoadPay.ClientAssembly.AltAccountClient
                 strAltMainNo = altBills[i].AltNo;
 
                 // A null AltNo on a bill throws here, because Hashtable keys cannot be null. The
-                // same holds for details at 1478.
+                // same holds for a detail's AltNo in the loop above.
                 if (htAltNo2Details.Contains(strAltMainNo))
                 {
                     alsAltdetails = htAltNo2Details[strAltMainNo] as ArrayList;
